@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class C0S1Level0 : MonoBehaviour {
+
+    void Update () {
+		
+	}
+    private void OnMouseDown()
+    {
+        if(!GameConstrollerScript.Instance.visiblePopup)
+        {
+            if (this.gameObject.name == "btn_true")
+            {
+                GameConstrollerScript.Instance.gameState = GameState.True;
+            }
+            else
+            {
+                GameConstrollerScript.Instance.gameState = GameState.Fail;
+            }
+            GameConstrollerScript.Instance.isAnswer = true;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.EventSystems;
+public class C0S1Level6 : MonoBehaviour, IPointerDownHandler {
+    public void OnPointerDown(PointerEventData eventData)
+    {
+        StartCoroutine("WaitTimeToNextLevel");
+    }
+    IEnumerator WaitTimeToNextLevel()
+    {
+        yield return new WaitForSeconds(0.3f);
+        GameConstrollerScript.Instance.gameState = GameState.True;
+        GameConstrollerScript.Instance.isAnswer = true;
+    }
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class C0S3Level5 : MonoBehaviour {
+
+    // Update is called once per frame
+    void Update () {
+		
+	}
+    private void OnMouseDown()
+    {
+        if (this.gameObject.name == "btn_true")
+        {
+            GameConstrollerScript.Instance.gameState = GameState.True;
+        }
+        else
+        {
+            GameConstrollerScript.Instance.gameState = GameState.Fail;
+        }
+        GameConstrollerScript.Instance.isAnswer = true;
+    }
+}

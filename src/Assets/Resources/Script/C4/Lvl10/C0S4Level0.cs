@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class C0S4Level0 : MonoBehaviour {
+
+    // Update is called once per frame
+    void Update () {
+		
+	}
+    private void OnMouseDown()
+    {
+        if (!GameConstrollerScript.Instance.visiblePopup)
+        {
+            if (this.gameObject.name == "btn_true")
+            {
+                GameConstrollerScript.Instance.gameState = GameState.True;
+            }
+            else
+            {
+                GameConstrollerScript.Instance.gameState = GameState.Fail;
+            }
+            GameConstrollerScript.Instance.isAnswer = true;
+        }
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+public class C2S2Level04 : MonoBehaviour
+{
+	public static C2S2Level04 instance;
+
+	public TextMesh text_Spell;
+
+	private int currentText;
+
+	private string[] result = new string[] { "T", "U", "Y", "E", "T" };
+
+	private void Awake()
+	{
+		if (C2S2Level04.instance == null)
+		{
+			C2S2Level04.instance = this;
+		}
+	}
+
+	private void OnEnable()
+	{
+		this.currentText = 0;
+		this.ShowTextSpell();
+	}
+
+	public void OnSpell(string spell)
+	{
+		if (spell == this.result[this.currentText])
+		{
+			this.currentText++;
+			this.ShowTextSpell();
+			if (this.currentText >= this.result.Length)
+			{
+				base.StartCoroutine("waitTimeToNextLevel");
+				return;
+			}
+		}
+		else
+		{
+			GameConstrollerScript.Instance.gameState = GameState.Fail;
+			GameConstrollerScript.Instance.isAnswer = true;
+		}
+	}
+
+	private void ShowTextSpell()
+	{
+		string text = "";
+		for (int i = 0; i < this.result.Length; i++)
+		{
+			if (i < this.currentText)
+			{
+				text += this.result[i];
+			}
+			else
+			{
+				text += "_";
+			}
+		}
+		this.text_Spell.text = text;
+	}
+
+	private System.Collections.IEnumerator waitTimeToNextLevel()
+	{
+		yield return new WaitForSeconds(UnityEngine.Random.Range(3f, 5f));
+		GameConstrollerScript.Instance.gameState = GameState.True;
+		GameConstrollerScript.Instance.isAnswer = true;
+		yield break;
+	}
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class C2S3Level13 : MonoBehaviour
+{
+    #region VAR
+    #endregion
+
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+
+    void OnMouseDown()
+    {
+        if (gameObject.name == "btn_true")
+        {
+            GameConstrollerScript.Instance.gameState = GameState.True;
+        }
+        else
+        {
+            GameConstrollerScript.Instance.gameState = GameState.Fail;
+        }
+        GameConstrollerScript.Instance.isAnswer = true;
+    }
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.EventSystems;
+
+
+public class C1S4Level1 : MonoBehaviour,IPointerDownHandler {
+
+	public void OnPointerDown(PointerEventData eventData){
+		
+		StartCoroutine ("WaitTimeToNextLevel");
+	}
+
+	IEnumerator WaitTimeToNextLevel(){
+		yield return new WaitForSeconds (0.3f);
+		GameConstrollerScript.Instance.gameState = GameState.Fail;
+		GameConstrollerScript.Instance.isAnswer = true;	
+	}
+
+}

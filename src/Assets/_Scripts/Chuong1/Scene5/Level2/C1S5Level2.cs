@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+public class C1S5Level2 : MonoBehaviour {
+
+
+
+	void OnMouseDown ()
+	{
+		
+		GameConstrollerScript.Instance.gameState = GameState.Fail;
+		GameConstrollerScript.Instance.isAnswer = true;	
+	}
+
+}
