@@ -150,7 +150,7 @@ public class MenuConstrollerScript : MonoBehaviour
 	private void addMoreGame()
 	{
 		currentLink = PreloadControllerScript.instance.MoreGameData.link;
-		PreloadControllerScript.instance.MoreGameData.assets.Find(x => x.width.Equals(Contants.MOREGAME_HOME_WIDTH) && x.height.Equals(Contants.MOREGAME_HOME_HEIGHT));
+		StartCoroutine(WaitImageMoreGame(PreloadControllerScript.instance.MoreGameData.assets.Find(x => x.width.Equals(Contants.MOREGAME_HOME_WIDTH) && x.height.Equals(Contants.MOREGAME_HOME_HEIGHT)).url));
 
 		if(isHaveRewardDaily)
 		{

@@ -65,6 +65,10 @@ public class Contants
 
     public static bool ACTIVE_MORE_GAME_ICON = false;
 
+    public static readonly string TEXT_ADS_START = "START";
+    public static readonly string TEXT_ADS_LOOP = "LOOP";
+    public static readonly string TEXT_ADS_DONE = "DONE";
+
     public static readonly float[] LIST_POSX_YAH_LEVEL_UP = new float[]
     {
         -2.9f,-1.5f,0,1.55f,3.15f,4.45f
