@@ -16,7 +16,6 @@ public static class Play
         Contants.IS_MORE_GAME = false;
         Contants.FIRSTLY_HOME = false;
         Contants.ACTIVE_MORE_GAME_ICON = false;
-        Application.internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
         NativePopups.Answer(MessageState.NO);
         PlayerPrefs.Open(file);
         output = new StringWriter();
