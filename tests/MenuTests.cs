@@ -58,7 +58,9 @@ public class MenuTests
         Assert.NotNull(GameObject.Find("ScreenDailyReward/Frame1Day/Day2/Received"));
         Play.Type("send MenuController hideDailyReward", "wait 1");
         Assert.Equal("15", Play.Text("Tx_Hint"));
-        Assert.Equal(2, PlayerPrefs.GetInt("Daily_Reward", 0) + 1);
+        Assert.Equal(1, PlayerPrefs.GetInt("Daily_Reward", 0));
+        Play.Type("wait 1");
+        Assert.Null(GameObject.Find("ScreenDailyReward"));
     }
 
     [Fact]

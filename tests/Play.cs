@@ -63,4 +63,43 @@ public static class Play
         Preload.data.currentCategoryParent = category;
         Type("send MenuController hideDailyReward", "wait 1", "send Category" + category + " OnClick", "wait 0.5");
     }
+
+    // Opens level L of stage S in CATEGORY, as the level before it is answered right, once BUILD has laid out
+    // in it the objects its script looks up.
+    public static void Level(int category, int stage, int level, Action<Transform> build)
+    {
+        Game(category);
+        GameObject.Find("ScreenGamePlay/Category" + category + "/Stage0/Level0").SetActive(false);
+        build(GameConstrollerScript.Instance.parentAllOfTransform.Find("ScreenGamePlay/Category" + category + "/Stage" + stage + "/Level" + level));
+        Preload.currentSelectStage = stage;
+        Preload.currentSelectLevel = level - 1;
+        GameConstrollerScript.Instance.gameState = GameState.True;
+        GameConstrollerScript.Instance.isAnswer = true;
+        Type("wait 0.1");
+    }
+
+    // A button of a level: its collider, its picture on the first child, its script and tag.
+    public static GameObject Button(Transform level, string name, System.Type script, string tag = "Untagged")
+    {
+        GameObject go = new GameObject(name, typeof(BoxCollider));
+        go.transform.SetParent(level, false);
+        go.tag = tag;
+        new GameObject("Sprite", typeof(tk2dSprite)).transform.SetParent(go.transform, false);
+        if (script != null)
+        {
+            go.AddComponent(script);
+        }
+        return go;
+    }
+
+    // A number shown on the first child of the button.
+    public static GameObject NumberButton(Transform level, string name, System.Type script, string tag)
+    {
+        GameObject go = new GameObject(name, typeof(BoxCollider));
+        go.transform.SetParent(level, false);
+        go.tag = tag;
+        new GameObject("Number", typeof(RectTransform), typeof(UnityEngine.UI.Text)).transform.SetParent(go.transform, false);
+        go.AddComponent(script);
+        return go;
+    }
 }
