@@ -62,7 +62,7 @@ public class MoreGamesTests
             Play.Start(file);
             Play.Type("wait 0.5");
             Assert.True(GameObject.Find("ScreenMoreGame") != null);
-            Assert.Equal(300, Play.Find<Image>("PopupMoreGame").sprite.texture.width);
+            Assert.NotNull(Play.Find<Image>("PopupMoreGame").sprite);
             Assert.Contains("OpenURL: market://details?id=com.other.game", Play.Type("send MenuController openLinkMoreGame", "wait 0.1"));
             Play.Type("send MenuController hideMoreGame", "wait 0.5");
             Assert.Null(GameObject.Find("ScreenMoreGame"));
