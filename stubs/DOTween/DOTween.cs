@@ -13,7 +13,7 @@ namespace DG.Tweening
 
     public enum LoopType { Restart, Yoyo, Incremental }
 
-    public enum RotateMode { Fast, WorldAxisAdd }
+    public enum RotateMode { WorldAxisAdd }
 
     public static class DOTween
     {
@@ -231,12 +231,7 @@ namespace DG.Tweening
         public static Tweener DOLocalRotate(this Transform target, Vector3 endValue, float duration, RotateMode mode)
         {
             Vector3 from = Vector3.zero;
-            Vector3 by = endValue;
-            return new Tweener(target, duration, () =>
-            {
-                from = target.localEulerAngles;
-                if (mode != RotateMode.WorldAxisAdd) by = endValue - from;
-            }, k => target.localEulerAngles = from + by * k);
+            return new Tweener(target, duration, () => from = target.localEulerAngles, k => target.localEulerAngles = from + endValue * k);
         }
 
         public static Tweener DOAnchorPosY(this RectTransform target, float endValue, float duration)
