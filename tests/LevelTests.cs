@@ -106,7 +106,7 @@ public class LevelTests
                 new GameObject("number" + i, typeof(RectTransform), typeof(Text)) { tag = "C0S1L7" }.transform.SetParent(level, false);
             }
             Transform next = level.parent.Find("Level8");
-            for (int i = 0; i < 3; i++) Play.NumberButton(next, "answer" + i, typeof(C0S1Level8), "C0S1L8");
+            for (int i = 0; i < 3; i++) Play.Button(next, "answer" + i, typeof(C0S1Level8), "C0S1L8", typeof(Text));
         });
         int sum = GameObject.FindGameObjectsWithTag("C0S1L7").Sum(go => int.Parse(go.GetComponent<Text>().text));
         Play.Type("wait 3");
@@ -121,7 +121,7 @@ public class LevelTests
                 new GameObject("number" + i, typeof(RectTransform), typeof(Text)) { tag = "C1S3L8" }.transform.SetParent(level, false);
             }
             Transform next = level.parent.Find("Level9");
-            for (int i = 0; i < 4; i++) Play.NumberButton(next, "answer" + i, typeof(C1S3Level9), "C1S3L9");
+            for (int i = 0; i < 4; i++) Play.Button(next, "answer" + i, typeof(C1S3Level9), "C1S3L9", typeof(Text));
         });
         int product = GameObject.FindGameObjectsWithTag("C1S3L8").Aggregate(1, (p, go) => p * int.Parse(go.GetComponent<Text>().text));
         Play.Type("wait 3");

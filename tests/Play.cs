@@ -78,28 +78,17 @@ public static class Play
         Type("wait 0.1");
     }
 
-    // A button of a level: its collider, its picture on the first child, its script and tag.
-    public static GameObject Button(Transform level, string name, System.Type script, string tag = "Untagged")
+    // A button of a level: its collider, its picture (or, with FACE, its number) on the first child, its script and tag.
+    public static GameObject Button(Transform level, string name, System.Type script, string tag = "Untagged", System.Type face = null)
     {
         GameObject go = new GameObject(name, typeof(BoxCollider));
         go.transform.SetParent(level, false);
         go.tag = tag;
-        new GameObject("Sprite", typeof(tk2dSprite)).transform.SetParent(go.transform, false);
+        new GameObject("Face", face ?? typeof(tk2dSprite)).transform.SetParent(go.transform, false);
         if (script != null)
         {
             go.AddComponent(script);
         }
-        return go;
-    }
-
-    // A number shown on the first child of the button.
-    public static GameObject NumberButton(Transform level, string name, System.Type script, string tag)
-    {
-        GameObject go = new GameObject(name, typeof(BoxCollider));
-        go.transform.SetParent(level, false);
-        go.tag = tag;
-        new GameObject("Number", typeof(RectTransform), typeof(UnityEngine.UI.Text)).transform.SetParent(go.transform, false);
-        go.AddComponent(script);
         return go;
     }
 }
