@@ -67,6 +67,12 @@ public static class Program
             case "net":
                 Application.internetReachability = rest == "off" ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork;
                 break;
+            case "pause":
+                Player.Pause(true);
+                break;
+            case "resume":
+                Player.Pause(false);
+                break;
             case "show":
                 Console.WriteLine("Scene " + UnityEngine.SceneManagement.SceneManager.GetActiveScene().name + (NativePopups.open != null ? ", pop-up open: " + NativePopups.open : ""));
                 foreach (GameObject root in Player.Roots())
@@ -77,7 +83,7 @@ public static class Program
             case "quit":
                 return false;
             default:
-                Console.WriteLine("Commands: tap NAME, send NAME METHOD, answer STATE, wait SECONDS, tilt X Y Z, net on|off, show, quit");
+                Console.WriteLine("Commands: tap NAME, send NAME METHOD, answer STATE, wait SECONDS, tilt X Y Z, net on|off, pause, resume, show, quit");
                 break;
         }
         return true;

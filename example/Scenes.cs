@@ -70,6 +70,8 @@ public static class Scenes
 
         menu.MenuCategory = Make("MenuCategory", null);
         menu.SoundView = Make("BtnSound", menu.MenuCategory.transform).AddComponent<tk2dUIToggleButton>();
+        menu.SoundView.target = menu.gameObject;
+        menu.SoundView.message = "soundOn";
         ScrollCategory scroll = Make("ScrollCategory", menu.MenuCategory.transform).AddComponent<ScrollCategory>();
         scroll.bg = scroll.gameObject.AddComponent<tk2dSprite>();
         scroll.content = Make("Content", scroll.transform).transform;

@@ -106,9 +106,9 @@ public class GameTests
         Play.Type("tap btn_false", "wait 0.5", "net off");
         Assert.Contains("Kết nối wifi hoặc 3G", Play.Type("send GameController clickResultGame"));
         Play.Type("answer YES", "net on");
-        Assert.Contains("Ads: data loaded", Play.Type("send GameController clickResultGame"));
-        Play.Type("answer NO");
-        Assert.Contains("Xem hết quảng cáo để biết đáp án nhé", Play.Type("send GameController clickResultGame"));
+        string printed = Play.Type("send GameController clickResultGame");
+        Assert.Contains("Ads: data loaded", printed);
+        Assert.Contains("Xem hết quảng cáo để biết đáp án nhé", printed);
         Assert.Contains("Video ad for ContinueGame played", Play.Type("answer YES", "wait 0.5"));
         Assert.Equal(Contants.VN_CATEGORY0_STAGE0_GUIDE[0], Play.Text("Tx_Challenge "));
     }

@@ -30,8 +30,7 @@ public class MenuTests
         string file = Path.GetTempFileName();
         File.Delete(file);
         Play.Start(file);
-        Play.Find<tk2dUIToggleButton>("BtnSound").IsOn = false;
-        Assert.Contains("SOUND_OFF", Play.Type("send BtnSound soundOn", "send MenuController soundOn", "quit"));
+        Assert.Contains("SOUND_OFF", Play.Type("tap BtnSound", "quit"));
         Assert.Equal(0f, AudioListener.volume);
         PlayerPrefs.Save();
 
@@ -39,6 +38,8 @@ public class MenuTests
         Play.Start(file);
         Assert.False(Play.Find<tk2dUIToggleButton>("BtnSound").IsOn);
         Assert.Equal(0f, AudioListener.volume);
+        Assert.Contains("SOUND_ON", Play.Type("tap BtnSound"));
+        Assert.Equal(1f, AudioListener.volume);
     }
 
     [Fact]
@@ -129,10 +130,8 @@ public class MenuTests
     {
         Play.Start();
         Assert.Contains("Facebook: ActivateApp", Play.Type());
-        Player.Pause(false);
-        Assert.Contains("Facebook: ActivateApp", Play.Type());
-        Player.Pause(true);
-        Assert.DoesNotContain("Facebook", Play.Type());
+        Assert.DoesNotContain("Facebook", Play.Type("pause"));
+        Assert.Contains("Facebook: ActivateApp", Play.Type("resume"));
     }
 
     [Fact]

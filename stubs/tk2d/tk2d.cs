@@ -25,9 +25,18 @@ public class tk2dTextMesh : MonoBehaviour
     public string text = "";
 }
 
+// A tap flips it, then sends MESSAGE to TARGET, both set on the button in the scene.
 public class tk2dUIToggleButton : MonoBehaviour
 {
     public bool IsOn;
+    public GameObject target;
+    public string message;
+
+    void OnMouseDown()
+    {
+        IsOn = !IsOn;
+        target.SendMessage(message);
+    }
 }
 
 public class tk2dUICamera : MonoBehaviour

@@ -759,7 +759,6 @@ public class GameConstrollerScript : MonoBehaviour
         if (button_name.Equals("btn_dap_an"))
         {
             visiblePopup = false;
-            button_name = "";
             if (!ads.enable_face_reward && !ads.enable_admob_reward)
             {
                 NativeMessage message = new NativeMessage(Contants.STR_ALL_GAME[0], Contants.STR_ALL_GAME[2]);
