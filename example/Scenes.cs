@@ -2,11 +2,58 @@
 // look up or hold in their fields, wired as an inspector would.
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
 
 public static class Scenes
 {
+    // What a level holds where it is not a "btn_true" and a "btn_false": what its script (or the controller's set-up
+    // for it) looks up. A word is a button: a collider, its picture on a child, the level's script. "0-4" ends the name
+    // with each number from 0 to 4; "~" is a picture and "$" a number (UI Text) of its own, "%" a button with its
+    // number on a child, "&" a text (TextMesh, the text_Spell of its script); "P/" puts it in P; "#T" tags it and
+    // "@T" its picture; ":S" gives it the script S instead, "=X" the letter X that it spells.
+    static readonly Dictionary<string, string> LevelObjects = new Dictionary<string, string>
+    {
+        { "C0S0L5", "btn_egg0-4@C0S0L5" },
+        { "C0S0L6", "btn_count0-2" },
+        { "C0S1L1", "btn_count0-1" },
+        { "C0S1L5", "btn_duck0-4@C0S1L5" },
+        { "C0S1L7", "$number0-2#C0S1L7" },
+        { "C0S1L8", "%btn_answer0-2#C0S1L8" },
+        { "C0S2L3", "btn_egg0-2@C0S2L3" },
+        { "C0S2L5", "btn_duck0-3@C0S2L4:C0S2Level4" },
+        { "C0S4L7", "btn_trend0-1" },
+        { "C1S0L3", "btn_first btn_second btn_third" },
+        { "C1S0L4", "btn_first btn_second btn_third" },
+        { "C1S0L5", "btn_first btn_second btn_third" },
+        { "C1S1L2", "btn_giraffe0-2@C1S1L2" },
+        { "C1S1L5", "btn_true btn_false ~C1S1L5_image" },
+        { "C1S1L6", "btn_0-9" },
+        { "C1S1L9", "btn_1-4" },
+        { "C1S2L4", "btn_turtle0-3@C1S2L4" },
+        { "C1S3L2", "btn_frog0-3@C1S3L2" },
+        { "C1S3L8", "btn_true btn_false $number0-2#C1S3L8" },
+        { "C1S3L9", "%btn_answer0-3#C1S3L9" },
+        { "C1S3L16", "btn_true:C0S0Level0 btn_false" },
+        { "C1S4L4", "btn_1-6 btn_8 ~C1S4L4_79 C1S4L4_79/btn_7 C1S4L4_79/btn_9" },
+        { "C2S0L0", "btn_snowman_body0-2@C2S0L00 SnowManBody/~img_snowman_body0-2" },
+        { "C2S0L1", "btn_snowman_head0-2@C2S0L01 SnowManHead/~img_snowman_head0-2" },
+        { "C2S0L2", "btn_snowman_other0-2@C2S0L02 SnowManOther/~img_snowman_other0-2 SnowMan/~img_snowman_body0" },
+        { "C2S0L5", "&Text_Spell:C2S0Level05 btn_B:TextSpellC2S0Lv05=B btn_A:TextSpellC2S0Lv05=A btn_N:TextSpellC2S0Lv05=N btn_G:TextSpellC2S0Lv05=G" },
+        { "C2S1L1", "btn_penguin0-3@C2S1L01" },
+        { "C2S1L2", "btn_count0-4@C2S1L02" },
+        { "C2S1L6", "btn_true btn_true/~Stick btn_fire#C2S1L06" },
+        { "C2S2L4", "&Text_Spell:C2S2Level04 btn_T:TextSpell=T btn_U:TextSpell=U btn_Y:TextSpell=Y btn_E:TextSpell=E" },
+        { "C2S2L11", "btn_count0-3#C2S2L11" },
+        { "C2S3L10", "btn_count0-2" },
+        { "C2S3L12", "btn_true" },
+        { "C2S4L1", "btn_count0-2" },
+        { "C2S4L4", "&Text_Spell btn_spell0-4 btn_spellchange" },
+        { "C2S4L7", "btn_count0-1" },
+        { "C2S5L14", "&Text_Spell:C2S5Level14 btn_H:TextSpellC2S5Lv14=H btn_A:TextSpellC2S5Lv14=A btn_T:TextSpellC2S5Lv14=T" },
+    };
+
     public static void Register()
     {
         Player.AddScene("Preload", Preload);
@@ -141,9 +188,8 @@ public static class Scenes
                 for (int l = 0; l < questions.Length; l++)
                 {
                     Type script = Type.GetType("C" + c + "S" + s + "Level" + (c >= 2 ? l.ToString("00") : l.ToString()) + ", Game") ?? typeof(C0S0Level0);
-                    Transform level = Hidden("Level" + l, stage).transform;
-                    Button("btn_true", level).AddComponent(script);
-                    Button("btn_false", level).AddComponent(script);
+                    string objects;
+                    LayOut(Hidden("Level" + l, stage).transform, LevelObjects.TryGetValue("C" + c + "S" + s + "L" + l, out objects) ? objects : "btn_true btn_false", script);
                 }
             }
         }
@@ -152,6 +198,51 @@ public static class Scenes
         game.audioWinAndFail = new AudioSource[] { Make("AudioWin", null).AddComponent<AudioSource>(), Make("AudioFail", null).AddComponent<AudioSource>() };
         Make("AnchorCenter", null);
         Make("Particle Snow", null, typeof(ParticleSystem));
+    }
+
+    static void LayOut(Transform level, string objects, Type script)
+    {
+        foreach (string word in objects.Split(' '))
+        {
+            Match m = Regex.Match(word, @"^(?:(?<parent>\w+)/)?(?<kind>[~$%&]?)(?<name>\w+?)(?:(?<from>\d)-(?<to>\d))?(?:#(?<tag>\w+))?(?:@(?<picture>\w+))?(?::(?<script>\w+))?(?:=(?<spell>\w))?$");
+            Transform parent = m.Groups["parent"].Success ? level.Find(m.Groups["parent"].Value) ?? Make(m.Groups["parent"].Value, level).transform : level;
+            string kind = m.Groups["kind"].Value;
+            int from = m.Groups["from"].Success ? int.Parse(m.Groups["from"].Value) : -1;
+            for (int i = from; i <= (from < 0 ? -1 : int.Parse(m.Groups["to"].Value)); i++)
+            {
+                string name = m.Groups["name"].Value + (i < 0 ? "" : i.ToString());
+                GameObject go = kind == "~" ? Sprite(name, parent, null).gameObject
+                    : kind == "$" ? Make(name, parent, typeof(RectTransform), typeof(Text))
+                    : kind == "&" ? Make(name, parent, typeof(TextMesh))
+                    : kind == "%" ? Make(name, parent, typeof(BoxCollider)) : Button(name, parent);
+                if (kind == "%")
+                {
+                    Make("Number", go.transform, typeof(RectTransform), typeof(Text));
+                }
+                if (m.Groups["tag"].Success)
+                {
+                    go.tag = m.Groups["tag"].Value;
+                }
+                if (m.Groups["picture"].Success)
+                {
+                    go.transform.GetChild(0).gameObject.tag = m.Groups["picture"].Value;
+                }
+                Type own = m.Groups["script"].Success ? Type.GetType(m.Groups["script"].Value + ", Game") : kind == "" || kind == "%" ? script : null;
+                if (own == null)
+                {
+                    continue;
+                }
+                Component component = go.AddComponent(own);
+                if (kind == "&")
+                {
+                    own.GetField("text_Spell").SetValue(component, go.GetComponent<TextMesh>());
+                }
+                if (m.Groups["spell"].Success)
+                {
+                    own.GetField("spell").SetValue(component, m.Groups["spell"].Value);
+                }
+            }
+        }
     }
 
     static GameObject Make(string name, Transform parent, params Type[] components)

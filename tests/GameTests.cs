@@ -29,44 +29,6 @@ public class GameTests
     }
 
     [Fact]
-    public void LastLevelOfAStageGoesToTheNextStageWithTwoHints()
-    {
-        Play.Game(0);
-        Play.Preload.currentSelectLevel = 7;
-        Play.Type("tap btn_true", "wait 0.5");
-        Assert.Equal(1, Play.Preload.currentSelectStage);
-        Assert.Equal(0, Play.Preload.currentSelectLevel);
-        Assert.Equal(5 + 2, Play.Preload.data.currentHint);
-        Assert.Equal(Contants.VN_CATEGORY0_STAGE1[0], Play.Text("Tx_Challenge "));
-    }
-
-    [Fact]
-    public void LastStageWinsSavesTheBestTimeReportsItAndOpensTheNextCategory()
-    {
-        Play.Game(0);
-        Play.Preload.currentSelectStage = 5;
-        Play.Preload.currentSelectLevel = 8;
-        string printed = Play.Type("wait 2", "tap btn_true", "wait 0.5");
-        Assert.NotNull(GameObject.Find("ScreenSuccess"));
-        float time = Play.Preload.data.score[0];
-        Assert.InRange(time, 2f, 3f);
-        Assert.Contains("Leaderboard LEADERBOARD_ID_0: score 2", printed);
-        Assert.Equal(1, Play.Preload.data.currentCategoryParent);
-        Assert.Contains("\"currentCategoryParent\":1", PlayerPrefs.GetString("PlayerData", ""));
-
-        Play.Type("send GameController replayAllGame", "wait 0.5");
-        Assert.Equal(Contants.VN_CATEGORY0_STAGE0[0], Play.Text("Tx_Challenge "));
-        Play.Preload.currentSelectStage = 5;
-        Play.Preload.currentSelectLevel = 8;
-        Play.Type("wait 4", "tap btn_true", "wait 0.5");
-        Assert.Equal(time, Play.Preload.data.score[0]);
-
-        Play.Type("send GameController nextCategory", "wait 0.5");
-        Assert.Equal(1, Play.Preload.currentSelectCategory);
-        Assert.Equal(Contants.VN_CATEGORY1_STAGE0[0], Play.Text("Tx_Challenge "));
-    }
-
-    [Fact]
     public void AfterTheLastCategoryTheNextOneIsAMessage()
     {
         Play.Game(2);

@@ -64,31 +64,15 @@ public static class Play
         Type("send MenuController hideDailyReward", "wait 1", "send Category" + category + " OnClick", "wait 0.5");
     }
 
-    // Opens level L of stage S in CATEGORY, as the level before it is answered right, once BUILD has laid out
-    // in it the objects its script looks up.
-    public static void Level(int category, int stage, int level, Action<Transform> build)
+    // Opens level L of stage S in CATEGORY, as the level before it is answered right.
+    public static void Level(int category, int stage, int level)
     {
         Game(category);
         GameObject.Find("ScreenGamePlay/Category" + category + "/Stage0/Level0").SetActive(false);
-        build(GameConstrollerScript.Instance.parentAllOfTransform.Find("ScreenGamePlay/Category" + category + "/Stage" + stage + "/Level" + level));
         Preload.currentSelectStage = stage;
         Preload.currentSelectLevel = level - 1;
         GameConstrollerScript.Instance.gameState = GameState.True;
         GameConstrollerScript.Instance.isAnswer = true;
         Type("wait 0.1");
-    }
-
-    // A button of a level: its collider, its picture (or, with FACE, its number) on the first child, its script and tag.
-    public static GameObject Button(Transform level, string name, System.Type script, string tag = "Untagged", System.Type face = null)
-    {
-        GameObject go = new GameObject(name, typeof(BoxCollider));
-        go.transform.SetParent(level, false);
-        go.tag = tag;
-        new GameObject("Face", face ?? typeof(tk2dSprite)).transform.SetParent(go.transform, false);
-        if (script != null)
-        {
-            go.AddComponent(script);
-        }
-        return go;
     }
 }
