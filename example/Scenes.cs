@@ -214,7 +214,7 @@ public static class Scenes
                 GameObject go = kind == "~" ? Sprite(name, parent, null).gameObject
                     : kind == "$" ? Make(name, parent, typeof(RectTransform), typeof(Text))
                     : kind == "&" ? Make(name, parent, typeof(TextMesh))
-                    : kind == "%" ? Make(name, parent, typeof(BoxCollider)) : Button(name, parent);
+                    : kind == "%" ? Make(name, parent) : Button(name, parent);
                 if (kind == "%")
                 {
                     Make("Number", go.transform, typeof(RectTransform), typeof(Text));
