@@ -208,7 +208,8 @@ public static class Scenes
             Transform parent = m.Groups["parent"].Success ? level.Find(m.Groups["parent"].Value) ?? Make(m.Groups["parent"].Value, level).transform : level;
             string kind = m.Groups["kind"].Value;
             int from = m.Groups["from"].Success ? int.Parse(m.Groups["from"].Value) : -1;
-            for (int i = from; i <= (from < 0 ? -1 : int.Parse(m.Groups["to"].Value)); i++)
+            int to = m.Groups["to"].Success ? int.Parse(m.Groups["to"].Value) : -1;
+            for (int i = from; i <= to; i++)
             {
                 string name = m.Groups["name"].Value + (i < 0 ? "" : i.ToString());
                 GameObject go = kind == "~" ? Sprite(name, parent, null).gameObject
