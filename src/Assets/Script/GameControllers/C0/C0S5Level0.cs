@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class C0S5Level0 : MonoBehaviour {
+    void Update () {
+    }
+
+    private void OnMouseDown() {
+        if (!GameConstrollerScript.Instance.visiblePopup) {
+            if (gameObject.name == "btn_true") {
+                GameConstrollerScript.Instance.gameState = GameState.True;
+            } else {
+                GameConstrollerScript.Instance.gameState = GameState.Fail;
+            }
+            GameConstrollerScript.Instance.isAnswer = true;
+        }
+    }
+}

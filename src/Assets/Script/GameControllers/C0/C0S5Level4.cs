@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class C0S5Level4 : MonoBehaviour {
+    void Update () {
+    }
+
+    private void OnMouseDown() {
+        GameConstrollerScript.Instance.gameState = GameState.Fail;
+        GameConstrollerScript.Instance.isAnswer = true;
+    }
+}

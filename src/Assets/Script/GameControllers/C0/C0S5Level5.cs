@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class C0S5Level5 : MonoBehaviour {
+    void Awake() {
+        resetLevel();
+    }
+
+    private void resetLevel() {
+        GameConstrollerScript.Instance.C0S5L5_countButton = 0;
+    }
+    
+    void Update () {
+        if (GameConstrollerScript.Instance.C0S5L5_countButton == 3) {
+            GameConstrollerScript.Instance.C0S5L5_countButton++;
+            GameConstrollerScript.Instance.gameState = GameState.True;
+            GameConstrollerScript.Instance.isAnswer = true;
+            resetLevel();
+        }
+    }
+
+    private void OnMouseDown() {
+        if (gameObject.name == "btn_true" && GameConstrollerScript.Instance.C0S5L5_countButton < 3) {
+            GameConstrollerScript.Instance.C0S5L5_countButton++;
+        } else {
+            GameConstrollerScript.Instance.gameState = GameState.Fail;
+            GameConstrollerScript.Instance.isAnswer = true;
+        }
+    }
+}

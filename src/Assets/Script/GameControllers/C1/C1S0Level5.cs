@@ -1,0 +1,22 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+
+public class C1S0Level5 : MonoBehaviour, IPointerDownHandler {
+    public void OnPointerDown(PointerEventData eventData)
+    {
+        StartCoroutine("WaitTimeToNextLevel");
+    }
+
+    IEnumerator WaitTimeToNextLevel() {
+        yield return new WaitForSeconds(0.3f);
+        if (gameObject.name == "btn_first") {
+            GameConstrollerScript.Instance.gameState = GameState.True;
+        } else {
+            GameConstrollerScript.Instance.gameState = GameState.Fail;
+        }
+        GameConstrollerScript.Instance.isAnswer = true;
+    }
+}

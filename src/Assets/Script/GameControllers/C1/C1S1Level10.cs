@@ -1,0 +1,17 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+using DG.Tweening;
+
+public class C1S1Level10 : MonoBehaviour {
+    void Update() {
+        
+    }
+
+    private void OnMouseDown() {
+        GameConstrollerScript.Instance.gameState = GameState.Fail;
+        GameConstrollerScript.Instance.isAnswer = true;
+    }
+}

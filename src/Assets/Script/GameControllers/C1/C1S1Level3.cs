@@ -1,0 +1,21 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+using DG.Tweening;
+
+public class C1S1Level3 : MonoBehaviour {
+    void Update() {
+        
+    }
+
+    private void OnMouseDown() {
+        if (gameObject.name == "btn_true") {
+            GameConstrollerScript.Instance.gameState = GameState.True;
+        } else {
+            GameConstrollerScript.Instance.gameState = GameState.Fail;
+        }
+        GameConstrollerScript.Instance.isAnswer = true;
+    }
+}

@@ -1,0 +1,20 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+using DG.Tweening;
+
+public class C1S1Level7 : MonoBehaviour, IPointerDownHandler {
+
+    public void OnPointerDown(PointerEventData eventData)
+    {
+        StartCoroutine("WaitTimeToNextLevel");
+    }
+
+    IEnumerator WaitTimeToNextLevel() {
+        yield return new WaitForSeconds(0.3f);
+        GameConstrollerScript.Instance.gameState = GameState.True;
+        GameConstrollerScript.Instance.isAnswer = true;
+    }
+}

@@ -1,0 +1,21 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class C1S2Level0 : MonoBehaviour {
+    
+    void Update () {
+    }
+
+    private void OnMouseDown() {
+        if (!GameConstrollerScript.Instance.visiblePopup) {
+            if (gameObject.name == "btn_true") {
+                GameConstrollerScript.Instance.gameState = GameState.True;
+            } else {
+                GameConstrollerScript.Instance.gameState = GameState.Fail;
+            }
+            GameConstrollerScript.Instance.isAnswer = true;
+        }
+    }
+}

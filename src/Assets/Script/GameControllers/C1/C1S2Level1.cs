@@ -1,0 +1,18 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class C1S2Level1 : MonoBehaviour {
+    void Update () {
+    }
+
+    private void OnMouseDown() {
+        if (gameObject.name == "btn_true") {
+            GameConstrollerScript.Instance.gameState = GameState.True;
+        } else {
+            GameConstrollerScript.Instance.gameState = GameState.Fail;
+        }
+        GameConstrollerScript.Instance.isAnswer = true;
+    }
+}
