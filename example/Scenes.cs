@@ -90,7 +90,8 @@ public static class Scenes
         menu.ScrollCamera = Make("ScrollCamera", null).AddComponent<Camera>();
         menu.MainCamera = Camera("Main Camera");
         menu.PopupHaveStarFromCountTime = Popup("PopupHaveStar");
-        menu.ScreenWatchVideo = Hidden("ScreenWatchVideo", null);
+        menu.ScreenWatchVideo = Make("ScreenWatchVideo", null);
+        menu.ScreenWatchVideo.transform.localPosition = new Vector3(0, 10, 0);
         menu.BonusHintObj = BonusHint(prefabs);
         menu.particle = Make("Particle", prefabs);
         GameObject anchorTopRight = Make("AnchorTopRight", null);

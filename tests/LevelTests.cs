@@ -67,6 +67,25 @@ public class LevelTests
     }
 
     [Fact]
+    public void AWonLevelTakesItsAnswerOnceAndATapAfterItDoesNotFailIt()
+    {
+        Play.Level(1, 4, 4);
+        Play.Type("tap btn_1", "tap btn_2", "tap btn_3", "tap btn_4", "tap btn_5", "tap btn_6", "tap btn_7", "tap btn_8", "tap btn_9", "wait 1");
+        Assert.Equal(GameConstrollerScript.Instance.C1S4L4_answer.Length + 1, GameConstrollerScript.Instance.C1S4L4_countAnswer);
+
+        Play.Level(2, 5, 10);
+        for (int tap = 0; tap < 100 && GameConstrollerScript.Instance.gameState != GameState.True; tap++)
+        {
+            Play.Type("tap btn_true");
+        }
+        Play.Type("tap btn_true", "wait 0.5");
+        Assert.Null(GameObject.Find("ScreenFail"));
+        Assert.Equal(11, Play.Preload.currentSelectLevel);
+        Play.Level(2, 5, 10);
+        Assert.Equal(GameState.Fail, AnswerOf("tap btn_false"));
+    }
+
+    [Fact]
     public void ClockTappedUntiltedAndWaitingLevelTappedFail()
     {
         Play.Level(1, 2, 9);

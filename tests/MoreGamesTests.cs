@@ -59,7 +59,9 @@ public class MoreGamesTests
         {
             string file = Path.GetTempFileName();
             File.WriteAllText(file, "{\"Daily_Reward\": \"0\"}");
-            Play.Start(file);
+            Play.Start(file, 0f);
+            for (int i = 0; i < 100 && Play.Scene() != "Menu"; i++) Play.Type("wait 0");
+            Assert.Contains(Play.Preload.MoreGameData.assets, asset => asset.sp != null);
             Play.Type("wait 0.5");
             Assert.True(GameObject.Find("ScreenMoreGame") != null);
             Assert.NotNull(Play.Find<Image>("PopupMoreGame").sprite);

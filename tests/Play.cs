@@ -10,8 +10,8 @@ public static class Play
 {
     static StringWriter output;
 
-    // A new start of the app on a device whose saved prefs are those in FILE (null: none).
-    public static void Start(string file = null)
+    // A new start of the app on a device whose saved prefs are those in FILE (null: none), run for SECONDS.
+    public static void Start(string file = null, float seconds = 1f)
     {
         Contants.IS_MORE_GAME = false;
         Contants.FIRSTLY_HOME = false;
@@ -22,7 +22,7 @@ public static class Play
         Console.SetOut(output);
         Scenes.Register();
         Player.Start("Preload");
-        Player.Run(1f);
+        Player.Run(seconds);
     }
 
     // Types the commands, a frame after each, and gives back what was printed since the last call.

@@ -96,6 +96,7 @@ public class MoreGame : MonoBehaviour {
 		{
 			cPlScript.MoreGameData = apiModel;
 			Contants.IS_MORE_GAME = true;
+			requestImageMoreGame(apiModel);
 			StartCoroutine(WaitTimeToSuccess());
 		}else
 		{

@@ -596,7 +596,7 @@ public class MenuConstrollerScript : MonoBehaviour
 			return;
 		}
 
-		check = ScreenWatchVideo.activeSelf;
+		check = ScreenWatchVideo.transform.position.y < 10;
 		Debug.Log("ScreenWatchVideo : " + check);
 		if(check)
 		{

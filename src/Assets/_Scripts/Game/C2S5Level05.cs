@@ -54,7 +54,7 @@ public class C2S5Level05 : MonoBehaviour {
             }
             GameObject.Find("Tx_Challenge ").GetComponent<Text>().text = "";
         }
-        else
+        else if (gameObject.name != "btn_true")
         {
 
             

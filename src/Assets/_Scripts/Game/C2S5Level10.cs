@@ -54,7 +54,7 @@ public class C2S5Level10 : MonoBehaviour {
             }
             GameObject.Find("Tx_Challenge ").GetComponent<UnityEngine.UI.Text>().text = "";
         }
-        else
+        else if (gameObject.name != "btn_true")
         {
 
 

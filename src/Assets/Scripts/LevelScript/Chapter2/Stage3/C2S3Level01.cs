@@ -46,7 +46,7 @@ public class C2S3Level01 : MonoBehaviour
             }
             GameObject.Find("Tx_Challenge ").GetComponent<Text>().text = "";
         }
-        else
+        else if (gameObject.name != "btn_true")
         {
             GameConstrollerScript.Instance.gameState = GameState.Fail;
             GameConstrollerScript.Instance.isAnswer = true;

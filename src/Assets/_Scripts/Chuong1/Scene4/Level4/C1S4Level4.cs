@@ -19,7 +19,7 @@ public class C1S4Level4 : MonoBehaviour {
 
 	void Update ()
 	{
-		if (GameConstrollerScript.Instance.C1S4L4_countAnswer  >= GameConstrollerScript.Instance.C1S4L4_answer.Length ) {
+		if (GameConstrollerScript.Instance.C1S4L4_countAnswer  == GameConstrollerScript.Instance.C1S4L4_answer.Length ) {
 			GameConstrollerScript.Instance.C1S4L4_countAnswer++;
 			GameConstrollerScript.Instance.gameState = GameState.True;
 			GameConstrollerScript.Instance.isAnswer = true;	
