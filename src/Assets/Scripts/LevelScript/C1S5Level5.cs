@@ -44,9 +44,9 @@ public class C1S5Level5 : MonoBehaviour
 				GameConstrollerScript.Instance.C1S5L5_countBox++;
 				this.gameObject.transform.GetChild (0).gameObject.GetComponent<tk2dSprite> ().SetSprite ("C1_S5_L5_boxframe"+GameConstrollerScript.Instance.C1S5L5_countBox);
 			}
-			GameObject gameObject = GameObject.Find ("Tx_Challenge ");
-			if (gameObject != null) {
-				gameObject.SetActive (false);
+			GameObject go = GameObject.Find ("Tx_Challenge ");
+			if (go != null) {
+				go.SetActive (false);
 			}
 			
 		} else {

@@ -16,8 +16,8 @@ public class C2S0Level00 : MonoBehaviour {
 			snowManBody.GetComponent<tk2dSprite> ().color = Color.white;
 		}
 
-		foreach (Transform snowManHead in GameObject.Find("SnowManBody").transform) {
-			snowManHead.GetComponentInChildren<tk2dSprite> ().color = Color.clear;
+		foreach (Transform imgSnowManBody in GameObject.Find("SnowManBody").transform) {
+			imgSnowManBody.GetComponentInChildren<tk2dSprite> ().color = Color.clear;
 		}
 	}
 

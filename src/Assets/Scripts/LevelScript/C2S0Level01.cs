@@ -15,8 +15,8 @@ public class C2S0Level01 : MonoBehaviour {
 			snowManHead.GetComponent<tk2dSprite> ().color = Color.white;
 		}
 
-		foreach (Transform snowManBody in GameObject.Find("SnowManHead").transform) {
-			snowManBody.GetComponentInChildren<tk2dSprite> ().color = Color.clear;
+		foreach (Transform imgSnowManHead in GameObject.Find("SnowManHead").transform) {
+			imgSnowManHead.GetComponentInChildren<tk2dSprite> ().color = Color.clear;
 		}
 	}
 

@@ -11,14 +11,13 @@ public class C2S0Level02 : MonoBehaviour
 	private void resetLevel()
 	{
 		GameConstrollerScript.Instance.C2S0L02_count_snowman_other = 0;
-		foreach (GameObject gameObject in GameObject.FindGameObjectsWithTag("C2S0L02"))
+		foreach (GameObject snowManOther in GameObject.FindGameObjectsWithTag("C2S0L02"))
 		{
-			gameObject.GetComponent<tk2dSprite>().color = Color.white;
+			snowManOther.GetComponent<tk2dSprite>().color = Color.white;
 		}
-		foreach (object obj in GameObject.Find("SnowManOther").transform)
+		foreach (Transform imgSnowManOther in GameObject.Find("SnowManOther").transform)
 		{
-			Transform transform = (Transform)obj;
-			transform.GetComponentInChildren<tk2dSprite>().color = Color.clear;
+			imgSnowManOther.GetComponentInChildren<tk2dSprite>().color = Color.clear;
 		}
 		GameObject.Find("SnowManOther").transform.localPosition = Vector3.forward * -2f;
 		GameObject.Find("img_snowman_body0").GetComponent<tk2dSprite>().SetSprite("C2_S0_L0_phase2");
@@ -30,7 +29,6 @@ public class C2S0Level02 : MonoBehaviour
 		yield return new WaitForSeconds(UnityEngine.Random.Range(3f, 5f));
 		GameConstrollerScript.Instance.gameState = GameState.True;
 		GameConstrollerScript.Instance.isAnswer = true;
-		yield break;
 	}
 
 	private void Update()

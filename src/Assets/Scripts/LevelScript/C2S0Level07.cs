@@ -26,7 +26,6 @@ public class C2S0Level07 : MonoBehaviour
 		yield return new WaitForSeconds(time);
 		GameConstrollerScript.Instance.gameState = GameState.True;
 		GameConstrollerScript.Instance.isAnswer = true;
-		yield break;
 	}
 
 	private void Update()
@@ -59,10 +58,10 @@ public class C2S0Level07 : MonoBehaviour
 					break;
 				}
 			}
-			GameObject gameObject = GameObject.Find("Tx_Challenge ");
-			if (gameObject != null)
+			GameObject go = GameObject.Find("Tx_Challenge ");
+			if (go != null)
 			{
-				gameObject.SetActive(false);
+				go.SetActive(false);
 				return;
 			}
 		}

@@ -23,6 +23,5 @@ public class C2S1Level00 : MonoBehaviour, IPointerDownHandler
 			}
 			GameConstrollerScript.Instance.isAnswer = true;
 		}
-		yield break;
 	}
 }

@@ -11,9 +11,9 @@ public class C2S1Level01 : MonoBehaviour
 	private void resetLevel()
 	{
 		GameConstrollerScript.Instance.C2S1L01_count_btn_penguin = 0;
-		foreach (GameObject gameObject in GameObject.FindGameObjectsWithTag("C2S1L01"))
+		foreach (GameObject penguin in GameObject.FindGameObjectsWithTag("C2S1L01"))
 		{
-			gameObject.GetComponent<tk2dSprite>().color = Color.white;
+			penguin.GetComponent<tk2dSprite>().color = Color.white;
 		}
 	}
 

@@ -11,9 +11,9 @@ public class C2S1Level02 : MonoBehaviour
 	private void resetLevel()
 	{
 		GameConstrollerScript.Instance.C2S1L02_count_btn = 0;
-		foreach (GameObject gameObject in GameObject.FindGameObjectsWithTag("C2S1L02"))
+		foreach (GameObject btn in GameObject.FindGameObjectsWithTag("C2S1L02"))
 		{
-			gameObject.GetComponent<tk2dSprite>().color = Color.white;
+			btn.GetComponent<tk2dSprite>().color = Color.white;
 		}
 		GameObject.Find("btn_count4").transform.GetChild(0).GetComponent<tk2dSprite>().SetSprite("C2_S1_L4_green_btn");
 	}

@@ -27,7 +27,6 @@ public class C2S1Level03 : MonoBehaviour
 		yield return new WaitForSeconds(time);
 		GameConstrollerScript.Instance.gameState = GameState.True;
 		GameConstrollerScript.Instance.isAnswer = true;
-		yield break;
 	}
 
 	private void Update()

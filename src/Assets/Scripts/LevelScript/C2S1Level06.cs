@@ -18,15 +18,15 @@ public class C2S1Level06 : MonoBehaviour
 		GameConstrollerScript.Instance.C2S1L06_count_btn_stick = 0;
 		this.stickOpen = 0;
 		this.randomCountClick = 0;
-		foreach (GameObject gameObject in GameObject.FindGameObjectsWithTag("C2S1L06"))
+		foreach (GameObject btn in GameObject.FindGameObjectsWithTag("C2S1L06"))
 		{
-			gameObject.GetComponent<BoxCollider>().enabled = false;
-			gameObject.transform.GetChild(0).GetComponent<tk2dSprite>().color = Color.clear;
+			btn.GetComponent<BoxCollider>().enabled = false;
+			btn.transform.GetChild(0).GetComponent<tk2dSprite>().color = Color.clear;
 		}
-		GameObject gameObject2 = GameObject.Find("btn_true");
-		gameObject2.transform.GetChild(0).gameObject.transform.localPosition = Vector3.right * 0.2f;
-		gameObject2.transform.GetChild(1).gameObject.transform.localPosition = Vector3.left * 0.2f;
-		gameObject2.transform.localPosition = new Vector3(0f, -2.5f, -0.2f);
+		GameObject btnTrue = GameObject.Find("btn_true");
+		btnTrue.transform.GetChild(0).gameObject.transform.localPosition = Vector3.right * 0.2f;
+		btnTrue.transform.GetChild(1).gameObject.transform.localPosition = Vector3.left * 0.2f;
+		btnTrue.transform.localPosition = new Vector3(0f, -2.5f, -0.2f);
 	}
 
 	private System.Collections.IEnumerator waitTimeToNextLevel()
@@ -35,7 +35,6 @@ public class C2S1Level06 : MonoBehaviour
 		yield return new WaitForSeconds(time);
 		GameConstrollerScript.Instance.gameState = GameState.True;
 		GameConstrollerScript.Instance.isAnswer = true;
-		yield break;
 	}
 
 	private void Update()
@@ -70,10 +69,10 @@ public class C2S1Level06 : MonoBehaviour
 				base.gameObject.transform.GetChild(0).gameObject.transform.localPosition = Vector3.zero;
 				base.gameObject.transform.GetChild(1).gameObject.transform.localPosition = Vector3.zero;
 				base.gameObject.transform.localPosition = new Vector3(0f, -4f, -0.2f);
-				foreach (GameObject gameObject in GameObject.FindGameObjectsWithTag("C2S1L06"))
+				foreach (GameObject btn in GameObject.FindGameObjectsWithTag("C2S1L06"))
 				{
-					gameObject.GetComponent<BoxCollider>().enabled = true;
-					gameObject.transform.GetChild(0).GetComponent<tk2dSprite>().color = Color.white;
+					btn.GetComponent<BoxCollider>().enabled = true;
+					btn.transform.GetChild(0).GetComponent<tk2dSprite>().color = Color.white;
 				}
 			}
 			GameObject.Find("Tx_Challenge ").GetComponent<Text>().text = "";

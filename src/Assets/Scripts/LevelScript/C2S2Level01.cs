@@ -12,9 +12,9 @@ public class C2S2Level01 : MonoBehaviour
 
 	private void resetLevel()
 	{
-		GameObject gameObject = GameObject.Find("btn_true");
-		gameObject.transform.GetChild(0).GetComponent<tk2dSprite>().color = Color.clear;
-		gameObject.transform.GetChild(0).GetComponent<tk2dSprite>().SetSprite("C2_S2_L1_turtle");
+		GameObject btnTrue = GameObject.Find("btn_true");
+		btnTrue.transform.GetChild(0).GetComponent<tk2dSprite>().color = Color.clear;
+		btnTrue.transform.GetChild(0).GetComponent<tk2dSprite>().SetSprite("C2_S2_L1_turtle");
 	}
 
 	private System.Collections.IEnumerator WaitTimeToOpenLevel()
@@ -25,9 +25,8 @@ public class C2S2Level01 : MonoBehaviour
 			base.StartCoroutine("WaitTimeToFail");
 		}
 		GameObject.Find("btn_true").transform.localPosition = new Vector3(UnityEngine.Random.Range(-4f, 4f), -2.5f, -1f);
-		GameObject gameObject = GameObject.Find("btn_true");
-		gameObject.transform.GetChild(0).GetComponent<tk2dSprite>().color = Color.white;
-		yield break;
+		GameObject btnTrue = GameObject.Find("btn_true");
+		btnTrue.transform.GetChild(0).GetComponent<tk2dSprite>().color = Color.white;
 	}
 
 	private System.Collections.IEnumerator WaitTimeToFail()
@@ -35,7 +34,6 @@ public class C2S2Level01 : MonoBehaviour
 		GameConstrollerScript.Instance.failByTimeOut = true;
 		yield return new WaitForSeconds(UnityEngine.Random.Range(1f, 3f));
 		this.AnswerFail();
-		yield break;
 	}
 
 	private void Update()
@@ -64,7 +62,6 @@ public class C2S2Level01 : MonoBehaviour
 		yield return new WaitForSeconds(UnityEngine.Random.Range(5f, 7f));
 		GameConstrollerScript.Instance.gameState = GameState.True;
 		GameConstrollerScript.Instance.isAnswer = true;
-		yield break;
 	}
 
 	private void AnswerFail()

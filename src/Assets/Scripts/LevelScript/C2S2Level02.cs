@@ -13,6 +13,5 @@ public class C2S2Level02 : MonoBehaviour, IPointerDownHandler
 		yield return new WaitForSeconds(0.3f);
 		GameConstrollerScript.Instance.gameState = GameState.True;
 		GameConstrollerScript.Instance.isAnswer = true;
-		yield break;
 	}
 }

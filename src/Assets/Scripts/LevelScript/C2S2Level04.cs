@@ -67,6 +67,5 @@ public class C2S2Level04 : MonoBehaviour
 		yield return new WaitForSeconds(UnityEngine.Random.Range(3f, 5f));
 		GameConstrollerScript.Instance.gameState = GameState.True;
 		GameConstrollerScript.Instance.isAnswer = true;
-		yield break;
 	}
 }
