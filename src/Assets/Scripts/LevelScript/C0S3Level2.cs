@@ -26,8 +26,7 @@ public class C0S3Level2 : MonoBehaviour
     }
     IEnumerator waitTimeToNextLevel()
     {
-        float time = Random.Range(3f, 5f);
-        yield return new WaitForSeconds(time);
+        yield return new WaitForSeconds(Random.Range(3f, 5f));
         GameConstrollerScript.Instance.gameState = GameState.True;
         GameConstrollerScript.Instance.isAnswer = true;
     }

@@ -19,8 +19,7 @@ public class C1S5Level5 : MonoBehaviour
 		
 
 	IEnumerator waitTimeToNextLevel(){
-		float timeWait = UnityEngine.Random.Range (3f,5f);
-		yield return new WaitForSeconds (timeWait);
+		yield return new WaitForSeconds (UnityEngine.Random.Range (3f,5f));
 		GameConstrollerScript.Instance.gameState = GameState.True;
 		GameConstrollerScript.Instance.isAnswer = true;	
 	}

@@ -22,8 +22,7 @@ public class C2S0Level07 : MonoBehaviour
 
 	private System.Collections.IEnumerator waitTimeToNextLevel()
 	{
-		float time = UnityEngine.Random.Range(3f, 5f);
-		yield return new WaitForSeconds(time);
+		yield return new WaitForSeconds(UnityEngine.Random.Range(3f, 5f));
 		GameConstrollerScript.Instance.gameState = GameState.True;
 		GameConstrollerScript.Instance.isAnswer = true;
 	}

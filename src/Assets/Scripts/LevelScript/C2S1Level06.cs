@@ -31,8 +31,7 @@ public class C2S1Level06 : MonoBehaviour
 
 	private System.Collections.IEnumerator waitTimeToNextLevel()
 	{
-		float time = 0f;
-		yield return new WaitForSeconds(time);
+		yield return new WaitForSeconds(0f);
 		GameConstrollerScript.Instance.gameState = GameState.True;
 		GameConstrollerScript.Instance.isAnswer = true;
 	}

@@ -50,9 +50,7 @@ public class C2S2Level11 : MonoBehaviour
 
     IEnumerator waitTimeToNextLevel()
     {
-        float _randomTime = Random.Range(0f, 0f);
-
-        yield return new WaitForSeconds(_randomTime);
+        yield return new WaitForSeconds(Random.Range(0f, 0f));
         GameConstrollerScript.Instance.gameState = GameState.True;
         GameConstrollerScript.Instance.isAnswer = true;
     }

@@ -19,8 +19,7 @@ public class C2S3Level04 : MonoBehaviour
 
     IEnumerator waitToNextLevel()
     {
-        float _randomTime = Random.Range(10f, 15f);
-        yield return new WaitForSeconds(_randomTime);
+        yield return new WaitForSeconds(Random.Range(10f, 15f));
         GameConstrollerScript.Instance.gameState = GameState.True;
         GameConstrollerScript.Instance.isAnswer = true;
         resetLevel();

@@ -23,16 +23,14 @@ public class C2S3Level11 : MonoBehaviour
 
     IEnumerator ShowBtnTurtle()
     {
-        float _randomTime = Random.Range(1f, 3f);
-        yield return new WaitForSeconds(_randomTime);
+        yield return new WaitForSeconds(Random.Range(1f, 3f));
         GameObject.Find("btn_turtle").transform.GetChild(0).GetComponent<tk2dSprite>().color = Color.white;
         StartCoroutine("ShowBtnFrog");
     }
 
     IEnumerator ShowBtnFrog()
     {
-        float _randomTime = Random.Range(1f, 3f);
-        yield return new WaitForSeconds(_randomTime);
+        yield return new WaitForSeconds(Random.Range(1f, 3f));
         GameObject.Find("btn_turtle").transform.GetChild(0).GetComponent<tk2dSprite>().color = Color.clear;
         GameObject.Find("btn_frog").transform.GetChild(0).GetComponent<tk2dSprite>().color = Color.white;
         StartCoroutine("ShowBtnTrue");
@@ -40,8 +38,7 @@ public class C2S3Level11 : MonoBehaviour
 
     IEnumerator ShowBtnTrue()
     {
-        float _randomTime = Random.Range(1f, 3f);
-        yield return new WaitForSeconds(_randomTime);
+        yield return new WaitForSeconds(Random.Range(1f, 3f));
         GameObject.Find("btn_frog").transform.GetChild(0).GetComponent<tk2dSprite>().color = Color.clear;
         GameObject.Find("btn_true").transform.GetChild(0).GetComponent<tk2dSprite>().color = Color.white;
         if (GameConstrollerScript.Instance.gameState == GameState.Unknown)
@@ -53,8 +50,7 @@ public class C2S3Level11 : MonoBehaviour
     IEnumerator TimeFailure()
     {
         GameConstrollerScript.Instance.failByTimeOut = true;
-        float _randomTime = Random.Range(2f, 3f);
-        yield return new WaitForSeconds(_randomTime);
+        yield return new WaitForSeconds(Random.Range(2f, 3f));
         AnswerFail();
     }
 

@@ -27,8 +27,7 @@ public class C2S3Level12 : MonoBehaviour
 
     IEnumerator waitTimeToNextLevel()
     {
-        float _randomTime = Random.Range(10f, 15f);
-        yield return new WaitForSeconds(_randomTime);
+        yield return new WaitForSeconds(Random.Range(10f, 15f));
         GameConstrollerScript.Instance.gameState = GameState.True;
         GameConstrollerScript.Instance.isAnswer = true;
     }
@@ -117,8 +116,7 @@ public class C2S3Level12 : MonoBehaviour
 
     IEnumerator changeBtnColor()
     {
-        float _randomTime = Random.Range(5f, 7f);
-        yield return new WaitForSeconds(_randomTime);
+        yield return new WaitForSeconds(Random.Range(5f, 7f));
         gameObject.transform.GetChild(0).gameObject.GetComponent<tk2dSprite>().SetSprite("C2_S3_L4_red_btn");
     }
 

@@ -27,8 +27,7 @@ public class C2S4Level01 : MonoBehaviour
 
     IEnumerator waitTimeToNextLevel()
     {
-        float _randomTime = Random.Range(3f, 5f);
-        yield return new WaitForSeconds(_randomTime);
+        yield return new WaitForSeconds(Random.Range(3f, 5f));
         GameConstrollerScript.Instance.gameState = GameState.True;
         GameConstrollerScript.Instance.isAnswer = true;
     }
