@@ -32,7 +32,7 @@ namespace LitJson
 
         public override string ToString()
         {
-            return token is JValue ? (string)token.ToString() : token.ToString(Newtonsoft.Json.Formatting.None);
+            return token is JValue ? token.ToString() : token.ToString(Newtonsoft.Json.Formatting.None);
         }
     }
 }

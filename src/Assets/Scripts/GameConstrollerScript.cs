@@ -272,7 +272,7 @@ public class GameConstrollerScript : MonoBehaviour
 
     public void OnMessagePopUp()
     {
-        NativeMessage message = new NativeMessage(Contants.STR_ALL_GAME[14], Contants.STR_ALL_GAME[15]);
+        new NativeMessage(Contants.STR_ALL_GAME[14], Contants.STR_ALL_GAME[15]);
     }
 
     void Awake()
@@ -323,8 +323,7 @@ public class GameConstrollerScript : MonoBehaviour
         {
             cPreloadSc.isRunAdsRewardVideoCompleted = false;
             cPreloadSc.isCloseAdsRewardVideo = false;
-            string s = AdsController.STATUS_ADS;
-            switch (s)
+            switch (AdsController.STATUS_ADS)
             {
                 case "GetMoveHint":
                     ScreenWatchVideo.transform.DOMoveY(10f, Contants.AnimationDuration).SetEase(Ease.InBounce).SetLoops(0, LoopType.Yoyo).OnComplete(() =>
@@ -471,7 +470,7 @@ public class GameConstrollerScript : MonoBehaviour
 
     void runBonusHintToHint()
     {
-        GameObject BhObj = Instantiate(BonusHintObj, Vector3.zero, Quaternion.identity) as GameObject;
+        GameObject BhObj = Instantiate(BonusHintObj, Vector3.zero, Quaternion.identity);
         BhObj.transform.SetParent(GameObject.Find("AnchorCenter").transform, false);
         BhObj.transform.GetChild(0).gameObject.transform
             .DOLocalRotate(Vector3.forward * 359f, 2f, RotateMode.WorldAxisAdd)
@@ -489,7 +488,7 @@ public class GameConstrollerScript : MonoBehaviour
             Destroy(BhObj);
             isWatchVideo = false;
             visiblePopup = false;
-            GameObject par = Instantiate(particle, pos, Quaternion.identity) as GameObject;
+            GameObject par = Instantiate(particle, pos, Quaternion.identity);
             par.transform.SetParent(GameObject.Find("AnchorCenter").transform, false);
             par.transform.localPosition = new Vector3(pos.x, pos.y, 10);
             StartCoroutine(destroyParticleWhenComplete(par));
@@ -517,9 +516,8 @@ public class GameConstrollerScript : MonoBehaviour
         {
             audioWinAndFail[0].Play();
         }
-        string pathScreenWinNgame = "ScreenSuccess";
-        parentAllOfTransform.Find(pathScreenWinNgame).gameObject.SetActive(true);
-        float time = (float.Parse(tx_time.GetComponent<Text>().text.ToString()));
+        parentAllOfTransform.Find("ScreenSuccess").gameObject.SetActive(true);
+        float time = float.Parse(tx_time.GetComponent<Text>().text);
         tx_win.GetComponent<TextMesh>().text = Contants.STR_ALL_GAME[11] + tx_time.GetComponent<Text>().text + Contants.STR_ALL_GAME[12] + Contants.STR_ALL_GAME[13];
         if (cPreloadSc.data.score[cPreloadSc.currentSelectCategory] == 0 || cPreloadSc.data.score[cPreloadSc.currentSelectCategory] > time)
         {
@@ -579,8 +577,7 @@ public class GameConstrollerScript : MonoBehaviour
 
     void turnOnOrOffScreenFail(bool isOn)
     {
-        string pathScreenF = "ScreenFail";
-        parentAllOfTransform.Find(pathScreenF).gameObject.SetActive(isOn);
+        parentAllOfTransform.Find("ScreenFail").gameObject.SetActive(isOn);
         tx_totalHint.GetComponent<TextMesh>().text = cPreloadSc.data.currentHint.ToString();
         if (cPreloadSc.currentSelectStage == 0)
         {
@@ -663,7 +660,7 @@ public class GameConstrollerScript : MonoBehaviour
                 break;
         }
         Vector2 posYAH = (Vector2.up * Sf_you_are_here.localPosition.y) + (Vector2.right * (Contants.LIST_POSX_YAH_FAIL[cPreloadSc.currentSelectStage] + (equation * cPreloadSc.currentSelectLevel)));
-        Sf_you_are_here.localPosition = (Vector3)posYAH;
+        Sf_you_are_here.localPosition = posYAH;
     }
 
     public void quitGame()
@@ -712,7 +709,7 @@ public class GameConstrollerScript : MonoBehaviour
                 {
                     if(Application.internetReachability == NetworkReachability.NotReachable)
                     {
-                        NativeMessage message = new NativeMessage(Contants.STR_ALL_GAME[0], Contants.STR_ALL_GAME[1]);
+                        new NativeMessage(Contants.STR_ALL_GAME[0], Contants.STR_ALL_GAME[1]);
                         return;
                     }
                     else
@@ -728,7 +725,7 @@ public class GameConstrollerScript : MonoBehaviour
                         {
                             if (!ads.enable_admob_reward)
                             {
-                                NativeMessage message = new NativeMessage(Contants.STR_ALL_GAME[0], Contants.STR_ALL_GAME[2]);
+                                new NativeMessage(Contants.STR_ALL_GAME[0], Contants.STR_ALL_GAME[2]);
                                 return;
                             }
                             else
@@ -761,7 +758,7 @@ public class GameConstrollerScript : MonoBehaviour
             visiblePopup = false;
             if (!ads.enable_face_reward && !ads.enable_admob_reward)
             {
-                NativeMessage message = new NativeMessage(Contants.STR_ALL_GAME[0], Contants.STR_ALL_GAME[2]);
+                new NativeMessage(Contants.STR_ALL_GAME[0], Contants.STR_ALL_GAME[2]);
                 return;
             }
             else
@@ -774,7 +771,7 @@ public class GameConstrollerScript : MonoBehaviour
         {
             if (!ads.enable_face_reward && !ads.enable_admob_reward)
             {
-                NativeMessage message = new NativeMessage(Contants.STR_ALL_GAME[0], Contants.STR_ALL_GAME[2]);
+                new NativeMessage(Contants.STR_ALL_GAME[0], Contants.STR_ALL_GAME[2]);
                 return;
             }
             else
@@ -820,8 +817,7 @@ public class GameConstrollerScript : MonoBehaviour
             gameState = GameState.IDLE;
         }
 
-        string pathScreenWinNgame = "ScreenSuccess";
-        if (parentAllOfTransform.Find(pathScreenWinNgame).gameObject.activeSelf)
+        if (parentAllOfTransform.Find("ScreenSuccess").gameObject.activeSelf)
         {
             return;
         }
@@ -849,8 +845,7 @@ public class GameConstrollerScript : MonoBehaviour
 
     void turnOnOrOffScreenGamePlay(bool isOn)
     {
-        string pathScreenGP = "";
-        pathScreenGP = "ScreenGamePlay";
+        string pathScreenGP = "ScreenGamePlay";
         parentAllOfTransform.Find(pathScreenGP).gameObject.SetActive(isOn);
         pathScreenGP = "ScreenGamePlay/Category" + cPreloadSc.currentSelectCategory;
         parentAllOfTransform.Find(pathScreenGP).gameObject.SetActive(isOn);
@@ -1003,7 +998,7 @@ public class GameConstrollerScript : MonoBehaviour
         {
             yield return new WaitForSeconds(0.1f);
             cPreloadSc.currentTime += 0.1f;
-            tx_time.GetComponent<Text>().text = Math.Round((double)cPreloadSc.currentTime, 1).ToString("0.0");
+            tx_time.GetComponent<Text>().text = Math.Round(cPreloadSc.currentTime, 1).ToString("0.0");
         }
     }
 
@@ -1483,8 +1478,7 @@ public class GameConstrollerScript : MonoBehaviour
 
     IEnumerator waitRandomTimeToPresent(float min, float max, GameState pGameState)
     {
-        float f = UnityEngine.Random.Range(min, max);
-        yield return new WaitForSeconds(f);
+        yield return new WaitForSeconds(UnityEngine.Random.Range(min, max));
         gameState = pGameState;
         isAnswer = true;
     }
@@ -1524,7 +1518,7 @@ public class GameConstrollerScript : MonoBehaviour
         hideScreenWatchVideo();
         if(Application.internetReachability == NetworkReachability.NotReachable)
         {
-            NativeMessage message = new NativeMessage(Contants.STR_ALL_GAME[0], Contants.STR_ALL_GAME[1]);
+            new NativeMessage(Contants.STR_ALL_GAME[0], Contants.STR_ALL_GAME[1]);
             return;
         }
         if (!ads.isLoadDataAdsSuccess)
@@ -1535,7 +1529,7 @@ public class GameConstrollerScript : MonoBehaviour
         }
         if(!ads.enable_face_reward && !ads.enable_admob_reward)
         {
-            NativeMessage message = new NativeMessage(Contants.STR_ALL_GAME[0], Contants.STR_ALL_GAME[2]);
+            new NativeMessage(Contants.STR_ALL_GAME[0], Contants.STR_ALL_GAME[2]);
             return;
         }
         else

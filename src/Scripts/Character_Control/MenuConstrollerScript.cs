@@ -182,7 +182,7 @@ public class MenuConstrollerScript : MonoBehaviour
 
 	void runBonusHintToHint(string text)
 	{
-		GameObject BhObj = Instantiate(BonusHintObj, Vector3.zero, Quaternion.identity) as GameObject;
+		GameObject BhObj = Instantiate(BonusHintObj, Vector3.zero, Quaternion.identity);
 		BhObj.transform.SetParent(GameObject.Find("AnchorCenter").transform, false);
 		BhObj.transform.GetChild(0).gameObject.transform.DOLocalRotate(Vector3.forward * 359, 2.0f, RotateMode.WorldAxisAdd).SetLoops(-1, LoopType.Incremental);
 		BhObj.transform.GetChild(1).gameObject.GetComponent<TextMesh>().text = text;
@@ -199,7 +199,7 @@ public class MenuConstrollerScript : MonoBehaviour
 			isWatchVideo = false;
 			visiblePopup = false;
 
-			GameObject p1 = Instantiate(particle, pos, Quaternion.identity) as GameObject;
+			GameObject p1 = Instantiate(particle, pos, Quaternion.identity);
 			p1.transform.SetParent(GameObject.Find("AnchorCenter").transform, false);
 			p1.transform.localPosition = new Vector3(pos.x, pos.y, -1f);
 			StartCoroutine(destroyParticleWhenComplete(p1));

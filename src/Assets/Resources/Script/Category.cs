@@ -45,7 +45,7 @@ public class Category : MonoBehaviour {
         else
         {
             Debug.Log(Contants.VI_POPUP_TIPS_CONTENT[category]);
-            NativeMessage tip = new NativeMessage(Contants.VI_POPUP_TIPS_TITLE,
+            new NativeMessage(Contants.VI_POPUP_TIPS_TITLE,
                                                   Contants.VI_POPUP_TIPS_CONTENT[category]);
         }
     }
