@@ -123,7 +123,7 @@ public static class Scenes
         ScrollCategory scroll = Make("ScrollCategory", menu.MenuCategory.transform).AddComponent<ScrollCategory>();
         scroll.bg = scroll.gameObject.AddComponent<tk2dSprite>();
         scroll.content = Make("Content", scroll.transform).transform;
-        for (int c = 0; c < 3; c++)
+        for (int c = 0; c < Contants.TOTAL_CATEGORY; c++)
         {
             Category category = Make("Category" + c, scroll.content).AddComponent<Category>();
             category.category = c;
@@ -179,7 +179,7 @@ public static class Scenes
         game.Sf_button_continue_text = Make("Tx_ContinuePrice", fail.transform).AddComponent<TextMesh>();
         game.Sf_button_resuld_text = Make("Tx_AnswerPrice", fail.transform).AddComponent<TextMesh>();
         GameObject play = Hidden("ScreenGamePlay", game.parentAllOfTransform);
-        for (int c = 0; c < 3; c++)
+        for (int c = 0; c < Contants.TOTAL_CATEGORY; c++)
         {
             Transform category = Hidden("Category" + c, play.transform).transform;
             for (int s = 0; s < 6; s++)

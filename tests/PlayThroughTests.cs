@@ -144,7 +144,7 @@ public class PlayThroughTests
     public void EachCategoryIsPlayedToItsWinScreen()
     {
         Play.Game(0);
-        for (int category = 0; category < 3; category++)
+        for (int category = 0; category < Contants.TOTAL_CATEGORY; category++)
         {
             string printed = PlayCategory();
             float time = Play.Preload.data.score[category];
