@@ -110,8 +110,8 @@ public class MoreGame : MonoBehaviour {
 		countImage = 0;
 		totalImage = 1;
 
-		MoreGameInfo temp = moreGame.assets.Find(x => x.width.Equals(Contants.MOREGAME_HOME_WIDTH) && x.height.Equals(Contants.MOREGAME_HOME_HEIGHT));
-		StartCoroutine(WaitForLoadingImage(temp.url, i));
+		MoreGameInfo banner = moreGame.assets.Find(x => x.width.Equals(Contants.MOREGAME_HOME_WIDTH) && x.height.Equals(Contants.MOREGAME_HOME_HEIGHT));
+		StartCoroutine(WaitForLoadingImage(banner.url, i));
 	}
 
 	IEnumerator WaitTimeToSuccess()

@@ -599,67 +599,67 @@ public class GameConstrollerScript : MonoBehaviour
 
     void setPositionYouAreHere()
     {
-        float equation = (Contants.LIST_POSX_YAH_FAIL[cPreloadSc.currentSelectStage + 1] - Contants.LIST_POSX_YAH_FAIL[cPreloadSc.currentSelectStage]);
+        float levelWidth = (Contants.LIST_POSX_YAH_FAIL[cPreloadSc.currentSelectStage + 1] - Contants.LIST_POSX_YAH_FAIL[cPreloadSc.currentSelectStage]);
         switch (pathCategoryAndStageGame)
         {
             case "ScreenGamePlay/Category0/Stage0":
-                equation = equation / Contants.VN_CATEGORY0_STAGE0.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY0_STAGE0.Length;
                 break;
             case "ScreenGamePlay/Category0/Stage1":
-                equation = equation / Contants.VN_CATEGORY0_STAGE1.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY0_STAGE1.Length;
                 break;
             case "ScreenGamePlay/Category0/Stage2":
-                equation = equation / Contants.VN_CATEGORY0_STAGE2.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY0_STAGE2.Length;
                 break;
             case "ScreenGamePlay/Category0/Stage3":
-                equation = equation / Contants.VN_CATEGORY0_STAGE3.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY0_STAGE3.Length;
                 break;
             case "ScreenGamePlay/Category0/Stage4":
-                equation = equation / Contants.VN_CATEGORY0_STAGE4.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY0_STAGE4.Length;
                 break;
             case "ScreenGamePlay/Category0/Stage5":
-                equation = equation / Contants.VN_CATEGORY0_STAGE5.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY0_STAGE5.Length;
                 break;
             case "ScreenGamePlay/Category1/Stage0":
-                equation = equation / Contants.VN_CATEGORY1_STAGE0.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY1_STAGE0.Length;
                 break;
             case "ScreenGamePlay/Category1/Stage1":
-                equation = equation / Contants.VN_CATEGORY1_STAGE1.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY1_STAGE1.Length;
                 break;
             case "ScreenGamePlay/Category1/Stage2":
-                equation = equation / Contants.VN_CATEGORY1_STAGE2.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY1_STAGE2.Length;
                 break;
             case "ScreenGamePlay/Category1/Stage3":
-                equation = equation / Contants.VN_CATEGORY1_STAGE3.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY1_STAGE3.Length;
                 break;
             case "ScreenGamePlay/Category1/Stage4":
-                equation = equation / Contants.VN_CATEGORY1_STAGE4.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY1_STAGE4.Length;
                 break;
             case "ScreenGamePlay/Category1/Stage5":
-                equation = equation / Contants.VN_CATEGORY1_STAGE5.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY1_STAGE5.Length;
                 break;
             case "ScreenGamePlay/Category2/Stage0":
-                equation = equation / Contants.VN_CATEGORY2_STAGE0.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY2_STAGE0.Length;
                 break;
             case "ScreenGamePlay/Category2/Stage1":
-                equation = equation / Contants.VN_CATEGORY2_STAGE1.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY2_STAGE1.Length;
                 break;
             case "ScreenGamePlay/Category2/Stage2":
-                equation = equation / Contants.VN_CATEGORY2_STAGE2.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY2_STAGE2.Length;
                 break;
             case "ScreenGamePlay/Category2/Stage3":
-                equation = equation / Contants.VN_CATEGORY2_STAGE3.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY2_STAGE3.Length;
                 break;
             case "ScreenGamePlay/Category2/Stage4":
-                equation = equation / Contants.VN_CATEGORY2_STAGE4.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY2_STAGE4.Length;
                 break;
             case "ScreenGamePlay/Category2/Stage5":
-                equation = equation / Contants.VN_CATEGORY2_STAGE5.Length;
+                levelWidth = levelWidth / Contants.VN_CATEGORY2_STAGE5.Length;
                 break;
             default:
                 break;
         }
-        Vector2 posYAH = (Vector2.up * Sf_you_are_here.localPosition.y) + (Vector2.right * (Contants.LIST_POSX_YAH_FAIL[cPreloadSc.currentSelectStage] + (equation * cPreloadSc.currentSelectLevel)));
+        Vector2 posYAH = (Vector2.up * Sf_you_are_here.localPosition.y) + (Vector2.right * (Contants.LIST_POSX_YAH_FAIL[cPreloadSc.currentSelectStage] + (levelWidth * cPreloadSc.currentSelectLevel)));
         Sf_you_are_here.localPosition = posYAH;
     }
 

@@ -19,10 +19,10 @@ public class C1S2Level9 : MonoBehaviour {
 			GameConstrollerScript.Instance.isActiveLevel = true;
 		}
 
-		Vector3 vector3 = Input.acceleration.normalized;
+		Vector3 acceleration = Input.acceleration.normalized;
 		int check;
-		if (vector3.x >= -0.2f && vector3.x <= 0.2f 
-			&& vector3.y >= 0.8f && vector3.y <= 1.0f) {
+		if (acceleration.x >= -0.2f && acceleration.x <= 0.2f 
+			&& acceleration.y >= 0.8f && acceleration.y <= 1.0f) {
 			check = 1;
 		}else 
 		{
