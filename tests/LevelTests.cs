@@ -39,6 +39,11 @@ public class LevelTests
         Play.Type("send btn_T OnClick", "send btn_U OnClick", "send btn_Y OnClick");
         Assert.Equal("TUY__", Play.Text("Text_Spell"));
         Assert.Equal(GameState.Fail, AnswerOf("send btn_U OnClick"));
+
+        Play.Level(2, 2, 4);
+        Play.Type("send btn_T OnClick", "send btn_U OnClick", "send btn_Y OnClick", "send btn_E OnClick", "send btn_T OnClick");
+        Assert.DoesNotContain("Exception", Play.Type("send btn_T OnClick"));
+        Assert.Equal(GameState.IDLE, GameConstrollerScript.Instance.gameState);
     }
 
     [Fact]

@@ -61,7 +61,8 @@ public class MoreGamesTests
             File.WriteAllText(file, "{\"Daily_Reward\": \"0\"}");
             Play.Start(file, 0f);
             for (int i = 0; i < 100 && Play.Scene() != "Menu"; i++) Play.Type("wait 0");
-            Assert.Contains(Play.Preload.MoreGameData.assets, asset => asset.sp != null);
+            Assert.Null(Play.Preload.MoreGameData.assets[0].sp);
+            Assert.NotNull(Play.Preload.MoreGameData.assets[1].sp);
             Play.Type("wait 0.5");
             Assert.True(GameObject.Find("ScreenMoreGame") != null);
             Assert.NotNull(Play.Find<Image>("PopupMoreGame").sprite);

@@ -106,12 +106,11 @@ public class MoreGame : MonoBehaviour {
 	
 	private void requestImageMoreGame(MoreGameApi moreGame)
 	{
-		int i = 0;
 		countImage = 0;
 		totalImage = 1;
 
 		MoreGameInfo banner = moreGame.assets.Find(x => x.width.Equals(Contants.MOREGAME_HOME_WIDTH) && x.height.Equals(Contants.MOREGAME_HOME_HEIGHT));
-		StartCoroutine(WaitForLoadingImage(banner.url, i));
+		StartCoroutine(WaitForLoadingImage(banner.url, moreGame.assets.IndexOf(banner)));
 	}
 
 	IEnumerator WaitTimeToSuccess()

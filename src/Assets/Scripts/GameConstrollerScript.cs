@@ -1646,7 +1646,7 @@ public class GameConstrollerScript : MonoBehaviour
 
     void ShowFullScreenAds(string msgAction)
     {
-        if (!Application.isEditor && ads.enable_admob_full || ads.enable_face_full)
+        if (!Application.isEditor && (ads.enable_admob_full || ads.enable_face_full))
         {
             visiblePopup = true;
             ads.ShowLoadAds("FullScreen", msgAction);

@@ -168,7 +168,7 @@ public class MenuConstrollerScript : MonoBehaviour
 		if (www.error == null) {
 			var tx = www.texture;
 			sp = Sprite.Create (tx, new Rect (0, 0, tx.width, tx.height), Vector2.one / 2);
-			PreloadControllerScript.instance.MoreGameData.assets[0].sp = sp;
+			PreloadControllerScript.instance.MoreGameData.assets.Find(x => x.url == url).sp = sp;
 		}
 
 		if(sp != null && !Contants.FIRSTLY_HOME)

@@ -28,6 +28,10 @@ public class C2S0Level05 : MonoBehaviour
 
 	public void OnSpell(string spell)
 	{
+		if (this.currentText >= this.result.Length)
+		{
+			return;
+		}
 		if (spell == this.result[this.currentText])
 		{
 			this.currentText++;

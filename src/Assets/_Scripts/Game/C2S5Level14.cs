@@ -24,6 +24,10 @@ public class C2S5Level14 : MonoBehaviour
 
     public void OnSpell(string spell)
     {
+        if (currentText >= result.Length)
+        {
+            return;
+        }
         if (spell == result[currentText])
         {
             currentText++;

@@ -23,7 +23,6 @@ public class C2S5Level15 : MonoBehaviour {
             isDown = true;
             GameConstrollerScript.Instance.gameState = GameState.True;
             GameConstrollerScript.Instance.isAnswer = true;
-            resetLevel();
         }
 	}
     void OnMouseDown()
