@@ -31,7 +31,7 @@ public static class Program
             return true;
         }
         Console.WriteLine("> " + line);
-        string[] words = line.Split(' ');
+        string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
         string rest = line.Substring(words[0].Length).Trim();
         switch (words[0])
         {
@@ -59,10 +59,22 @@ public static class Program
                 }
                 break;
             case "wait":
-                Player.Run(float.Parse(rest, CultureInfo.InvariantCulture));
+                float seconds;
+                if (!float.TryParse(rest, CultureInfo.InvariantCulture, out seconds))
+                {
+                    Console.WriteLine("Usage: wait SECONDS, a number");
+                    break;
+                }
+                Player.Run(seconds);
                 break;
             case "tilt":
-                Input.acceleration = new Vector3(float.Parse(words[1], CultureInfo.InvariantCulture), float.Parse(words[2], CultureInfo.InvariantCulture), float.Parse(words[3], CultureInfo.InvariantCulture));
+                float x = 0f, y = 0f, z = 0f;
+                if (words.Length < 4 || !float.TryParse(words[1], CultureInfo.InvariantCulture, out x) || !float.TryParse(words[2], CultureInfo.InvariantCulture, out y) || !float.TryParse(words[3], CultureInfo.InvariantCulture, out z))
+                {
+                    Console.WriteLine("Usage: tilt X Y Z, three numbers");
+                    break;
+                }
+                Input.acceleration = new Vector3(x, y, z);
                 break;
             case "net":
                 Application.internetReachability = rest == "off" ? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork;

@@ -15,4 +15,14 @@ public class StartTests
         Assert.False(Contants.SOUND_ON);
         Assert.Equal(0f, AudioListener.volume);
     }
+
+    [Fact]
+    public void MistypedWaitAndTiltPrintTheirUsage()
+    {
+        Play.Start();
+        Assert.Contains("Usage: wait SECONDS", Play.Type("wait"));
+        Assert.Contains("Usage: tilt X Y Z", Play.Type("tilt 1 x 0"));
+        Play.Type("tilt 0  -1 0");
+        Assert.Equal(new Vector3(0f, -1f, 0f), Input.acceleration);
+    }
 }
