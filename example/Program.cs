@@ -68,7 +68,7 @@ public static class Program
                 Player.Run(seconds);
                 break;
             case "tilt":
-                float x = 0f, y = 0f, z = 0f;
+                float x, y, z;
                 if (words.Length < 4 || !float.TryParse(words[1], CultureInfo.InvariantCulture, out x) || !float.TryParse(words[2], CultureInfo.InvariantCulture, out y) || !float.TryParse(words[3], CultureInfo.InvariantCulture, out z))
                 {
                     Console.WriteLine("Usage: tilt X Y Z, three numbers");
